@@ -261,7 +261,7 @@ namespace VxCAN_Utility_V1._0
 			#endregion
 
 			#region  if CANPort is selected
-			if (tView_ModuleList.SelectedNode.Level == 1)
+			if (e.Node.Level == 1)
 			{
 				if (tView_ModuleList.SelectedNode.Parent.Text.Contains("-Init"))
 				{
@@ -513,6 +513,7 @@ namespace VxCAN_Utility_V1._0
 				#region    //Research after advanced search
 				tView_ModuleList.Nodes.Clear();
 				DT_En_Module_Conf.Rows.Clear();
+				DTUARTCAN.Rows.Clear();
 				pBar_SearchModule.Visible = true;
 				pBar_SearchModule.Value = 0;
 				Thread.Sleep(100);
