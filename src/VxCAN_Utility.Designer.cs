@@ -274,9 +274,10 @@ namespace VxCAN_Utility_V1._0
 				Tx_ModuleName.Text = e.Node.Parent.Text;
 				Tx_FirmwareVersion.Text = _VxCAN_VerStr[Convert.ToInt16(Tx_VxCANPort.Text, 10)];
 				int _chInt = Convert.ToInt16(Tx_VxCANPort.Text);
+				bool _enable = (bool)DT_En_Module_Conf.Rows[_chInt]["Enable"];
 				CB_CANBR.SelectedValue = DT_En_Module_Conf.Rows[_chInt]["CANBR"]; ;
 				CB_CANProtocol.SelectedIndex = Convert.ToInt16(DT_En_Module_Conf.Rows[_chInt]["CANUI"]);
-				Chk_EnablePort.Checked = (bool)DT_En_Module_Conf.Rows[_chInt]["Enable"];
+				Chk_EnablePort.Checked = _enable;
 
 			}
 			#endregion
@@ -514,6 +515,7 @@ namespace VxCAN_Utility_V1._0
 				tView_ModuleList.Nodes.Clear();
 				DT_En_Module_Conf.Rows.Clear();
 				DTUARTCAN.Rows.Clear();
+				Tx_VxCANPort.Text = string.Empty;
 				pBar_SearchModule.Visible = true;
 				pBar_SearchModule.Value = 0;
 				Thread.Sleep(100);
@@ -530,6 +532,7 @@ namespace VxCAN_Utility_V1._0
 			tView_ModuleList.Nodes.Clear();
 			DT_En_Module_Conf.Rows.Clear();
 			DTUARTCAN.Rows.Clear();
+			Tx_VxCANPort.Text = string.Empty;
 			panel3.Visible = false;
 
 	        DoSearchModule();
@@ -1257,7 +1260,6 @@ namespace VxCAN_Utility_V1._0
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.AutoSize = true;
 			this.ClientSize = new System.Drawing.Size(1094, 648);
 			this.Controls.Add(this.panel3);
 			this.Controls.Add(this.panel1);

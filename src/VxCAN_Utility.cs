@@ -300,9 +300,9 @@ namespace VxCAN_Utility_V1._0
                                                     if (_s2 != "A")
                                                     {
                                                         // Setting SelectedIndex fires
-                                                        // CB_CANBR_SelectedIndexChanged. That handler clears
-                                                        // Enable on whichever port Tx_VxCANPort shows, if
-                                                        // any. The next line then resets the box to the rate
+                                                        // CB_CANBR_SelectedIndexChanged, which changes no row
+                                                        // here: a search clears Tx_VxCANPort with the tables.
+                                                        // The next line then resets the box to the rate
                                                         // stored for row i.
                                                         CB_CANBR.SelectedIndex = Convert.ToUInt16(_s2, 16);
                                                         CB_CANBR.SelectedValue = DT_En_Module_Conf.Rows[i]["CANBR"];

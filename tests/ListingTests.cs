@@ -35,15 +35,16 @@ namespace VxCAN_Utility_V1._0.Tests
 		{
 			string _hardware = Environment.GetEnvironmentVariable("VXCAN_HARDWARE");
 			string _path = Path.GetTempFileName();
-			File.WriteAllText(_path, "2003 1 0 PISO-CAN400U 2.03 0x9030 0xC410\n");
+			File.WriteAllText(_path, "1002 6 115200 I-7565 1.02 setup 6\n2003 1 0 PISO-CAN400U 2.03 0x9030 0xC410\n");
 			using (VxCAN_Utility _main = Ui.Start())
 			{
 				try
 				{
+					Ui.Get<TreeView>(_main, "tView_ModuleList").SelectedNode = Ui.Port(_main, 7);
 					Environment.SetEnvironmentVariable("VXCAN_HARDWARE", _path);
 					Ui.Get<Button>(_main, "Btn_ReSearch").PerformClick();
-					Assert.Equal(new[] { "PISO-CAN400U" }, Ui.Texts(_main));
-					Assert.NotEqual(Color.Gray, Ui.Port(_main, 0).ForeColor);
+					Assert.Equal(new[] { "I-7565 -Init", "PISO-CAN400U" }, Ui.Texts(_main));
+					Assert.NotEqual(Color.Gray, Ui.Port(_main, 1).ForeColor);
 				}
 				finally
 				{
@@ -71,6 +72,7 @@ namespace VxCAN_Utility_V1._0.Tests
 			{
 				Form _message = null;
 				bool _stillOpen = false;
+				Ui.Get<TreeView>(_main, "tView_ModuleList").SelectedNode = Ui.Port(_main, 7);
 				Ui.WhenOpen<AdvSearch>(_adv =>
 				{
 					Ui.WhenOpen<Form>(_f => { _message = _f; _f.Close(); }, _f => !(_f is AdvSearch) && !(_f is VxCAN_Utility));

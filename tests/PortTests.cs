@@ -16,7 +16,9 @@ namespace VxCAN_Utility_V1._0.Tests
 			int _count = _main.MdiChildren.Length;
 			Ui.Get<Button>(_main, "Btn_Open").PerformClick();
 			Ui.Until(() => _main.MdiChildren.Length > _count);
-			return _main.MdiChildren.Last();
+			Form _child = _main.MdiChildren.Last();
+			Assert.True(_main.Controls.OfType<MdiClient>().Single().ClientRectangle.Contains(_child.Bounds), "run window out of sight");
+			return _child;
 		}
 
 		[Fact]
@@ -34,6 +36,9 @@ namespace VxCAN_Utility_V1._0.Tests
 				Ui.Get<Button>(_main, "Btn_Confirm").PerformClick();
 				Assert.Equal(Color.PeachPuff, Ui.Port(_main, 2).BackColor);
 				Assert.NotEqual(Color.PeachPuff, Ui.Port(_main, 3).BackColor);
+				_tree.SelectedNode = Ui.Port(_main, 3);
+				_tree.SelectedNode = Ui.Port(_main, 2);
+				Assert.True(Ui.Get<CheckBox>(_main, "Chk_EnablePort").Checked);
 
 				_tree.SelectedNode = Ui.Port(_main, 2);
 				Ui.Get<CheckBox>(_main, "Chk_EnablePort").Checked = false;
