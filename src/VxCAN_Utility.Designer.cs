@@ -129,7 +129,7 @@ namespace VxCAN_Utility_V1._0
 
 		private void VxCAN_Utility_SizeChanged(object sender, EventArgs e)
 		{
-			tView_ModuleList.Height += this.Height - panel2.Height - toolStrip1.Height;
+			tView_ModuleList.Height = this.ClientSize.Height - panel2.Height - toolStrip1.Height;
 		}
 
 		private void tSBtn_SWConfig_Click(object sender, EventArgs e)
@@ -275,8 +275,10 @@ namespace VxCAN_Utility_V1._0
 				Tx_FirmwareVersion.Text = _VxCAN_VerStr[Convert.ToInt16(Tx_VxCANPort.Text, 10)];
 				int _chInt = Convert.ToInt16(Tx_VxCANPort.Text);
 				bool _enable = (bool)DT_En_Module_Conf.Rows[_chInt]["Enable"];
+				Tx_VxCANPort.Text = string.Empty;
 				CB_CANBR.SelectedValue = DT_En_Module_Conf.Rows[_chInt]["CANBR"]; ;
 				CB_CANProtocol.SelectedIndex = Convert.ToInt16(DT_En_Module_Conf.Rows[_chInt]["CANUI"]);
+				Tx_VxCANPort.Text = tView_ModuleList.SelectedNode.Name;
 				Chk_EnablePort.Checked = _enable;
 
 			}
@@ -458,28 +460,25 @@ namespace VxCAN_Utility_V1._0
 			if (_ret0 == 0)
 			{
 				int Cnt = 0, tmpvalue = 0;
-				Invoke(new EventHandler((sender, e) =>
+				while (pBar_SearchModule.Value < pBar_SearchModule.Maximum)
 				{
-					while (pBar_SearchModule.Value < pBar_SearchModule.Maximum)
+					_ret0 = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref _percentage);
+					Invoke(new EventHandler((sender, e) => pBar_SearchModule.Value = Convert.ToInt32(_percentage)));
+					if (pBar_SearchModule.Value == tmpvalue)
 					{
-						_ret0 = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref _percentage);
-						pBar_SearchModule.Value = Convert.ToInt32(_percentage);
-						if (pBar_SearchModule.Value == tmpvalue)
+						Cnt++;
+						if (Cnt == 5000)
 						{
-							Cnt++;
-							if (Cnt == 5000)
-							{
-								pBar_SearchModule.Value = 100;
-								break;
-							}
+							Invoke(new EventHandler((sender, e) => pBar_SearchModule.Value = 100));
+							break;
 						}
-						else
-						{
-							tmpvalue = pBar_SearchModule.Value;
-						}
-						Thread.Sleep(10);
 					}
-				}));
+					else
+					{
+						tmpvalue = pBar_SearchModule.Value;
+					}
+					Thread.Sleep(10);
+				}
 			}
 
 			if (pBar_SearchModule.Value == 100)
@@ -490,6 +489,7 @@ namespace VxCAN_Utility_V1._0
 				};
 				Invoke(_DPM_NewModule);
 			}
+			else Invoke(new EventHandler((sender, e) => pBar_SearchModule.Visible = false));
 		}
 
 		private void Btn_Stop_Click(object sender, EventArgs e)
@@ -600,7 +600,7 @@ namespace VxCAN_Utility_V1._0
 						_MdiChildren.Location = new Point(10, 10);
 						_MdiChildren.Show();
 
-						for (int j = 0; j < _DPM_Create_DataView.Count; j++)
+						for (int j = _DPM_Create_DataView.Count - 1; j >= 0; j--)
 						{
 							_DPM_Create_DataView[j]["Active"] = true;
 						}
@@ -792,6 +792,7 @@ namespace VxCAN_Utility_V1._0
 				}
 				catch (Exception ex)
 				{
+					_SP.Close();
 					MessageBox.Show(ex.Message);
 				}
 			}

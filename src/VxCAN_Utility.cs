@@ -26,8 +26,8 @@ namespace VxCAN_Utility_V1._0
 			pBar_SearchModule.Visible = true;
 			pBar_SearchModule.Value = 0;			
 
-			// A return of 0 means the search started. Any other value skips polling, leaves the
-			// bar at 0 and never calls ListModule.
+			// A return of 0 means the search started. Any other value skips polling, hides the
+			// bar and never calls ListModule.
 			_ret = VxCAN_DotNET.VxCAN_DotNET.VxCAN_SearchCANModule();
 			if (_ret == 0)
 			{
@@ -70,6 +70,7 @@ namespace VxCAN_Utility_V1._0
 			{
 				ListModule();
 			}
+			else pBar_SearchModule.Visible = false;
 		}
 
         /// <summary>
@@ -198,7 +199,7 @@ namespace VxCAN_Utility_V1._0
                     //display tView Name
                     for (int i = 0; i < _total_module; i++)
                     {
-                        if (_TN.Text == _VxCANPort_moduleName[i])
+                        if (_TN.Text == _VxCANPort_moduleName[i] || _TN.Text == _VxCANPort_moduleName[i] + " -Init")
                         {
                             #region show tView Port
                             string _Str_CANPort = string.Empty;
@@ -214,10 +215,10 @@ namespace VxCAN_Utility_V1._0
                                 if (i.ToString() == DTUARTCAN.Rows[j][0].ToString() && DTUARTCAN.Rows[j][1].ToString() == "0")
                                 {
                                     // The suffix is 6 characters long, and AfterSelect strips
-                                    // exactly 6 characters to recover the name. Once it is added,
-                                    // the node text no longer equals the module name, so later
-                                    // ports of that module fail the match at 1489.
-                                    _TN.Text = _TN.Text + " -Init";
+                                    // exactly 6 characters to recover the name. The match above
+                                    // takes the name with or without it, so later ports of that
+                                    // module are listed too, and each sets the same text.
+                                    _TN.Text = _VxCANPort_moduleName[i] + " -Init";
                                 }
                             }
                             TreeNode _TN_SubNode = _TN.Nodes.Add(_Str_CANPort);
@@ -295,17 +296,17 @@ namespace VxCAN_Utility_V1._0
                                                 {
                                                     // The second reply character is read as a hex digit
                                                     // and used as the baud-table index. Only indexes 0–8
-                                                    // exist, and "A" is skipped.
+                                                    // exist, so "A" and any other character are skipped.
                                                     string _s2 = _CO_Str.Substring(1, 1);
-                                                    if (_s2 != "A")
+                                                    if (Uri.IsHexDigit(_s2[0]) && Convert.ToUInt16(_s2, 16) < CB_CANBR.Items.Count)
                                                     {
                                                         // Setting SelectedIndex fires
                                                         // CB_CANBR_SelectedIndexChanged, which changes no row
                                                         // here: a search clears Tx_VxCANPort with the tables.
-                                                        // The next line then resets the box to the rate
-                                                        // stored for row i.
+                                                        // The next line then stores the module's rate for row
+                                                        // i, as the confirmed one too.
                                                         CB_CANBR.SelectedIndex = Convert.ToUInt16(_s2, 16);
-                                                        CB_CANBR.SelectedValue = DT_En_Module_Conf.Rows[i]["CANBR"];
+                                                        DT_En_Module_Conf.Rows[i]["CANBR"] = DT_En_Module_Conf.Rows[i]["LastCANBR"] = CB_CANBR.SelectedValue;
                                                     }
                                                 }
                                             }
@@ -339,31 +340,44 @@ namespace VxCAN_Utility_V1._0
                                         if (_rp.Status == IPStatus.Success)
                                         {
                                             Socket _sk_t = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                                            IPAddress[] _ipaddresses = Dns.GetHostAddresses(_ip);
-                                            _sk_t.Connect(_ipaddresses, 10000);
+                                            // A module that refuses the connection, or sends no reply
+                                            // within the receive timeout, is marked as missing.
+                                            _sk_t.ReceiveTimeout = 5000;
+                                            try
+                                            {
+                                                IPAddress[] _ipaddresses = Dns.GetHostAddresses(_ip);
+                                                _sk_t.Connect(_ipaddresses, 10000);
 
-                                            //Check Module
-                                            var _sendBytes = Encoding.UTF8.GetBytes("99#PM");
-                                            _sk_t.Send(_sendBytes);
-                                            Byte[] _recvBytes = new byte[7];
-                                            _sk_t.Receive(_recvBytes);
-                                            char[] _c_tmp = new char[7];
-                                            
-                                            for (int j = 0; j < 7; j++)
-                                            {
-                                                _c_tmp[j] = Encoding.UTF8.GetChars(_recvBytes)[j];
+                                                //Check Module
+                                                var _sendBytes = Encoding.UTF8.GetBytes("99#PM");
+                                                _sk_t.Send(_sendBytes);
+                                                Byte[] _recvBytes = new byte[7];
+                                                _sk_t.Receive(_recvBytes);
+                                                char[] _c_tmp = new char[7];
+                                                
+                                                for (int j = 0; j < 7; j++)
+                                                {
+                                                    _c_tmp[j] = Encoding.UTF8.GetChars(_recvBytes)[j];
+                                                }
+                                                
+                                                string _cmd_result = string.Empty;
+                                                for (int j = 0; j < 7; j++)
+                                                {
+                                                    _cmd_result = _cmd_result + _c_tmp[j].ToString();
+                                                }
+                                                if (_cmd_result != _VxCANPort_moduleName[i])
+                                                {
+                                                    _Flag_Exist = false;
+                                                }
                                             }
-                                            
-                                            string _cmd_result = string.Empty;
-                                            for (int j = 0; j < 7; j++)
-                                            {
-                                                _cmd_result = _cmd_result + _c_tmp[j].ToString();
-                                            }
-                                            if (_cmd_result != _VxCANPort_moduleName[i])
+                                            catch (SocketException)
                                             {
                                                 _Flag_Exist = false;
                                             }
-                                            _sk_t.Close();
+                                            finally
+                                            {
+                                                _sk_t.Close();
+                                            }
                                         }
                                         else
                                         {

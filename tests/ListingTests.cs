@@ -27,6 +27,11 @@ namespace VxCAN_Utility_V1._0.Tests
 				Assert.True(Ui.Get<Panel>(_main, "panel3").Visible);
 				Assert.Equal("I-7540D", Ui.Get<TextBox>(_main, "Tx_ModuleName").Text);
 				Assert.Equal("1.10", Ui.Get<TextBox>(_main, "Tx_FirmwareVersion").Text);
+				Ui.Get<TreeView>(_main, "tView_ModuleList").SelectedNode = Ui.Port(_main, 7);
+				Assert.Equal("250K", Ui.Get<ComboBox>(_main, "CB_CANBR").Text);
+
+				_main.Height -= 100;
+				Assert.Equal(Ui.Get<Panel>(_main, "panel2").Top, Ui.Get<TreeView>(_main, "tView_ModuleList").Bottom);
 			}
 		}
 
@@ -35,7 +40,7 @@ namespace VxCAN_Utility_V1._0.Tests
 		{
 			string _hardware = Environment.GetEnvironmentVariable("VXCAN_HARDWARE");
 			string _path = Path.GetTempFileName();
-			File.WriteAllText(_path, "1002 6 115200 I-7565 1.02 setup 6\n2003 1 0 PISO-CAN400U 2.03 0x9030 0xC410\n");
+			File.WriteAllText(_path, "1002 6 115200 I-7565 1.02 setup 6\n1002 6 115200 I-7565 1.02 setup 6\n2003 1 0 PISO-CAN400U 2.03 0x9030 0xC410\n1000 127.0.0.2 0 I-7540D 1.10\n");
 			using (VxCAN_Utility _main = Ui.Start())
 			{
 				try
@@ -43,8 +48,10 @@ namespace VxCAN_Utility_V1._0.Tests
 					Ui.Get<TreeView>(_main, "tView_ModuleList").SelectedNode = Ui.Port(_main, 7);
 					Environment.SetEnvironmentVariable("VXCAN_HARDWARE", _path);
 					Ui.Get<Button>(_main, "Btn_ReSearch").PerformClick();
-					Assert.Equal(new[] { "I-7565 -Init", "PISO-CAN400U" }, Ui.Texts(_main));
-					Assert.NotEqual(Color.Gray, Ui.Port(_main, 1).ForeColor);
+					Assert.Equal(new[] { "I-7565 -Init", "PISO-CAN400U", "I-7540D (Non Exist)" }, Ui.Texts(_main));
+					Assert.Equal("I-7565 -Init", Ui.Port(_main, 1).Parent.Text);
+					Ui.Get<TreeView>(_main, "tView_ModuleList").SelectedNode = Ui.Port(_main, 2);
+					Assert.Equal("PISO-CAN400U", Ui.Get<TextBox>(_main, "Tx_ModuleName").Text);
 				}
 				finally
 				{
@@ -88,7 +95,14 @@ namespace VxCAN_Utility_V1._0.Tests
 				Assert.NotNull(_message);
 				Assert.True(_stillOpen);
 
-				Ui.Until(() => !Ui.Get<ProgressBar>(_main, "pBar_SearchModule").Visible);
+				bool _stepShown = false;
+				Ui.Until(() =>
+				{
+					ProgressBar _bar = Ui.Get<ProgressBar>(_main, "pBar_SearchModule");
+					_stepShown |= _bar.Value > 0 && _bar.Value < 100;
+					return !_bar.Visible;
+				});
+				Assert.True(_stepShown, "the window took no input while the search ran");
 				Assert.Equal(new[] { "I-7565-H2", "PISO-CAN200U", "PISO-CAN400U (Non Exist)", "I-7540D", "I-7565 -Init" }, Ui.Texts(_main));
 			}
 		}

@@ -1,5 +1,6 @@
 namespace VxCAN_Utility_V1._0.Tests
 {
+	using System.Data;
 	using System.Drawing;
 	using System.Linq;
 	using System.Windows.Forms;
@@ -37,8 +38,12 @@ namespace VxCAN_Utility_V1._0.Tests
 				Assert.Equal(Color.PeachPuff, Ui.Port(_main, 2).BackColor);
 				Assert.NotEqual(Color.PeachPuff, Ui.Port(_main, 3).BackColor);
 				_tree.SelectedNode = Ui.Port(_main, 3);
+				_rate.SelectedIndex = 6;
+				Ui.Get<CheckBox>(_main, "Chk_EnablePort").Checked = true;
 				_tree.SelectedNode = Ui.Port(_main, 2);
 				Assert.True(Ui.Get<CheckBox>(_main, "Chk_EnablePort").Checked);
+				_tree.SelectedNode = Ui.Port(_main, 3);
+				Assert.Equal("500K", _rate.Text);
 
 				_tree.SelectedNode = Ui.Port(_main, 2);
 				Ui.Get<CheckBox>(_main, "Chk_EnablePort").Checked = false;
@@ -56,8 +61,11 @@ namespace VxCAN_Utility_V1._0.Tests
 		{
 			using (VxCAN_Utility _main = Ui.Start())
 			{
+				Ui.Get<TreeView>(_main, "tView_ModuleList").SelectedNode = Ui.Port(_main, 0);
+				Ui.Get<CheckBox>(_main, "Chk_EnablePort").Checked = true;
 				Form _child = RunPort(_main, 1);
 				Assert.Equal("I-7565-H2", _child.Text);
+				Assert.All(Ui.Get<DataTable>(_main, "DT_En_Module_Conf").Select("Module = 0"), _row => Assert.True((bool)_row["Active"]));
 				Assert.Equal(new[] { Color.Gray, Color.Gray }, Ui.Port(_main, 0).Parent.Nodes.Cast<TreeNode>().Select(_TN => _TN.ForeColor));
 				Assert.NotEqual(Color.Gray, Ui.Port(_main, 2).ForeColor);
 
