@@ -25,7 +25,7 @@ namespace VxCAN_Utility_V1._0
 		private DataTable DTUARTCAN = new DataTable();
 		
 		private string[] _VxCAN_VerStr = new string[50];		
-		private bool Flag = true;
+		private bool Cascaded = true;
 		#endregion
 
 		public VxCAN_Utility()
@@ -157,7 +157,7 @@ namespace VxCAN_Utility_V1._0
 				childForm.FormBorderStyle = FormBorderStyle.FixedSingle;
 
 			LayoutMdi(MdiLayout.Cascade);
-			Flag = true;
+			Cascaded = true;
 		}
 
 		private void titleToolStripMenuItem_Click(object sender, EventArgs e)
@@ -165,14 +165,14 @@ namespace VxCAN_Utility_V1._0
 			foreach (Form childForm in MdiChildren)
 				childForm.FormBorderStyle = FormBorderStyle.Sizable;
 			LayoutMdi(MdiLayout.TileHorizontal);
-			Flag = false;
+			Cascaded = false;
 		}
 
 		private void minToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 
 			foreach (Form childForm in MdiChildren)
-				if (Flag == true)
+				if (Cascaded == true)
 				{
 					childForm.FormBorderStyle = FormBorderStyle.FixedSingle;
 				}
@@ -189,7 +189,7 @@ namespace VxCAN_Utility_V1._0
 		{
 
 			foreach (Form childForm in MdiChildren)
-				if (Flag == true)
+				if (Cascaded == true)
 				{
 					childForm.FormBorderStyle = FormBorderStyle.FixedSingle;
 				}
@@ -502,12 +502,12 @@ namespace VxCAN_Utility_V1._0
 		{
 			panel3.Visible = false;
 			AdvSearch app = new AdvSearch();
-			app.FormClosed += new FormClosedEventHandler(fm2_FormClosed);
+			app.FormClosed += new FormClosedEventHandler(_AdvSearch_FormClosed);
 			app.StartPosition = FormStartPosition.CenterScreen;
 			app.ShowDialog(this);
 		}
 
-		private void fm2_FormClosed(object sender, FormClosedEventArgs e)
+		private void _AdvSearch_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			if (this.AdvSearch)
 			{
@@ -699,12 +699,12 @@ namespace VxCAN_Utility_V1._0
 
 			System.Reflection.PropertyInfo _Selected_Module = Setting_Kits.GetProperty("ModuleName");
 			System.Reflection.PropertyInfo _Selected_Port = Setting_Kits.GetProperty("COMPortName");
-			System.Reflection.PropertyInfo _Selected_Vxsdcan = Setting_Kits.GetProperty("VxCANPort");
+			System.Reflection.PropertyInfo _Selected_VxCANPort = Setting_Kits.GetProperty("VxCANPort");
 
 			object _IOT_Setting_Ctrl = _IOT_Module_Dll.CreateInstance(Setting_Kits.FullName, true);
 			_Selected_Module.SetValue(_IOT_Setting_Ctrl, ModuleName, null);
 			_Selected_Port.SetValue(_IOT_Setting_Ctrl, COMPortName, null);
-			_Selected_Vxsdcan.SetValue(_IOT_Setting_Ctrl, _VxCANPort1, null);
+			_Selected_VxCANPort.SetValue(_IOT_Setting_Ctrl, _VxCANPort1, null);
 
 
 			Form _DPM_ChildForm_CTRL = (Form)_IOT_Setting_Ctrl;
@@ -743,9 +743,9 @@ namespace VxCAN_Utility_V1._0
 
         #endregion        
 
-		private string AskCOMPort(string _str, int _BaudRate, string _cmd)
+		private string AskCOMPort(string _COMPort, int _BaudRate, string _cmd)
 		{
-			SerialPort _SP = new SerialPort(_str);
+			SerialPort _SP = new SerialPort(_COMPort);
 			if (!_SP.IsOpen)
 			{
 				_SP.BaudRate = (int)_BaudRate;
