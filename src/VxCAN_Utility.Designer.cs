@@ -58,8 +58,7 @@ namespace VxCAN_Utility_V1._0
 			_path = System.Environment.CurrentDirectory + @"\ProtocolList.txt";
 			if (System.IO.File.Exists(_path))
 			{
-				Prt = new string[0];
-				Prt = System.IO.File.ReadAllLines(System.Environment.CurrentDirectory + @"\ProtocolList.txt");
+				Prt = System.IO.File.ReadAllLines(_path);
 				for (int i = 0; i < Prt.Length; i++)
 				{
 					CB_CANProtocol.Items.Add(Prt[i]);
@@ -276,7 +275,7 @@ namespace VxCAN_Utility_V1._0
 				int _chInt = Convert.ToInt16(Tx_VxCANPort.Text);
 				bool _enable = (bool)DT_En_Module_Conf.Rows[_chInt]["Enable"];
 				Tx_VxCANPort.Text = string.Empty;
-				CB_CANBR.SelectedValue = DT_En_Module_Conf.Rows[_chInt]["CANBR"]; ;
+				CB_CANBR.SelectedValue = DT_En_Module_Conf.Rows[_chInt]["CANBR"];
 				CB_CANProtocol.SelectedIndex = Convert.ToInt16(DT_En_Module_Conf.Rows[_chInt]["CANUI"]);
 				Tx_VxCANPort.Text = tView_ModuleList.SelectedNode.Name;
 				Chk_EnablePort.Checked = _enable;
@@ -715,10 +714,8 @@ namespace VxCAN_Utility_V1._0
 
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			string[] _VxCANPort_Info = new string[2];
-			_VxCANPort_Info = ((Form)sender).Text.Split(' ');
-			string[] _VxCAN_CANPort = new string[2];
-			_VxCAN_CANPort = _VxCANPort_Info[1].Split('_');
+			string[] _VxCANPort_Info = ((Form)sender).Text.Split(' ');
+			string[] _VxCAN_CANPort = _VxCANPort_Info[1].Split('_');
 
 			foreach (TreeNode _TN in tView_ModuleList.Nodes)
 			{
@@ -748,7 +745,7 @@ namespace VxCAN_Utility_V1._0
 			SerialPort _SP = new SerialPort(_COMPort);
 			if (!_SP.IsOpen)
 			{
-				_SP.BaudRate = (int)_BaudRate;
+				_SP.BaudRate = _BaudRate;
 				_SP.Parity = Parity.None;
 				_SP.DataBits = 8;
 				_SP.StopBits = StopBits.One;
@@ -773,11 +770,11 @@ namespace VxCAN_Utility_V1._0
 								_SP.Close();
 								if (CalculateCheckSum1(_Ret_str) == true)
 								{
-									return _Ret_str.Substring(0, _Ret_str.Length);
+									return _Ret_str;
 								}
 								else
 								{
-									return _Ret_str.Substring(0, _Ret_str.Length);
+									return _Ret_str;
 								}
 							}
 							else
